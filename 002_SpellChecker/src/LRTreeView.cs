@@ -107,12 +107,14 @@ namespace SpellChecker
 			this.NewFolder.Name = "NewFolder";
 			this.NewFolder.Size = new System.Drawing.Size(128, 22);
 			this.NewFolder.Text = "New Folder";
+			this.NewFolder.Click += new System.EventHandler(this.NewNode_Click);
 			// 
 			// NewFile
 			// 
 			this.NewFile.Name = "NewFile";
 			this.NewFile.Size = new System.Drawing.Size(128, 22);
 			this.NewFile.Text = "New File";
+			this.NewFile.Click += new System.EventHandler(this.NewNode_Click);
 			// 
 			// LRTreeView
 			// 
@@ -122,9 +124,37 @@ namespace SpellChecker
 			this.ImageList = this.LRTreeImageList;
 			this.LineColor = System.Drawing.Color.Black;
 			this.SelectedImageIndex = 0;
+			this.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.LRTreeView_NodeMouseClick);
 			this.LRTreeCMenu.ResumeLayout(false);
 			this.ResumeLayout(false);
 
+		}
+
+		private void LRTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+		{
+			// A right click selects the node too, so the context menu acts on it.
+			SelectedNode=e.Node;
+		}
+
+		/// <summary>
+		/// "New File" and "New Folder" make a file or folder of that name in the selected folder,
+		/// or in the folder of the selected file, and show it in the tree.
+		/// </summary>
+		private void NewNode_Click(object sender, EventArgs e)
+		{
+			LRTreeNode folder=(LRTreeNode)SelectedNode;
+			if(folder==null)
+				return;
+			if(folder.NodeType==1)
+				folder=(LRTreeNode)folder.Parent;
+
+			LRTreeNode node=new LRTreeNode();
+			node.NodeType=(sender==NewFile)?1:2;
+			node.Name=((ToolStripMenuItem)sender).Text;
+			node.Text=node.Name;
+			GetPath(folder);
+			AddNewNode(selectedPath,node);
+			folder.Nodes.Add(node);
 		}
 
 		/// Шинэ файл ууи фолдер үүсгэхнэ.
@@ -158,14 +188,15 @@ namespace SpellChecker
 		{
 			// DirectoryInfo.Delete() without recursion fails on a non-empty directory. The node is
 			// removed only if the delete does not throw.
+			GetPath(treeNode);
 			switch(treeNode.NodeType)
 			{
 			case 1://file устгана
-				fileInfo=new FileInfo(treeNode.FullPath);
+				fileInfo=new FileInfo(selectedPath);
 				fileInfo.Delete();
 				break;
 			case 2://directory устгана
-				dirInfo=new DirectoryInfo(treeNode.FullPath);
+				dirInfo=new DirectoryInfo(selectedPath);
 				dirInfo.Delete();
 				break;
 			}

@@ -16,6 +16,7 @@ namespace SpellChecker
 		//Folder browse хийх self хэрэгсэл
 		public LRTreeView tree;
 		FolderBrowserDialog folderBrowser;
+		Button OpenDirectory;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -36,6 +37,7 @@ namespace SpellChecker
 			this.components = new System.ComponentModel.Container();
 			this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
 			this.tree = new SpellChecker.LRTreeView();
+			this.OpenDirectory = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// tree
@@ -49,9 +51,18 @@ namespace SpellChecker
 			this.tree.TabIndex = 0;
 			this.tree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tree_NodeMouseDoubleClick);
 			// 
+			// OpenDirectory
+			// 
+			this.OpenDirectory.Dock = System.Windows.Forms.DockStyle.Top;
+			this.OpenDirectory.Name = "OpenDirectory";
+			this.OpenDirectory.TabIndex = 1;
+			this.OpenDirectory.Text = "Open directory";
+			this.OpenDirectory.Click += new System.EventHandler(this.OpenDirectory_Click);
+			// 
 			// TreeTab
 			// 
 			this.Controls.Add(this.tree);
+			this.Controls.Add(this.OpenDirectory);
 			this.Location = new System.Drawing.Point(4, 22);
 			this.ResumeLayout(false);
 
