@@ -10,11 +10,6 @@ namespace SpellChecker.Components
 	{
 		public XmlDocument xDoc=new XmlDocument();
 
-		public XMLWriter()
-		{
-			xDoc.XmlResolver=null;
-		}
-
 		/// <summary>
 		/// An element named name that holds text.
 		/// </summary>

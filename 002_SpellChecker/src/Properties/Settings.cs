@@ -15,17 +15,13 @@ namespace SpellChecker.Properties
         /// <summary>
         /// The folder of TagSet.xml, data.xml and words.txt. A relative folder is taken from the exe's folder.
         /// </summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute(".")]
         public string SettingPath
         {
             get
             {
                 return ((string)(this["SettingPath"]));
-            }
-            set
-            {
-                this["SettingPath"] = value;
             }
         }
     }
