@@ -58,6 +58,12 @@ namespace SpellChecker.Tests
         }
 
         [Fact]
+        public void SplitbyCharArray_DropsAdjacentEmptyEntries()
+        {
+            Assert.Equal(new[] { "Нэг", "хоёр" }, new Tokenizer("Нэг,,,хоёр").SplitbyCharArray(new[] { ',' }));
+        }
+
+        [Fact]
         public void ExtractPara_SplitsWordsFromBracketsSpecialAndEndChars()
         {
             Tokenizer tokenizer = new Tokenizer();

@@ -57,6 +57,7 @@ namespace SpellChecker.Tests
             Assert.True(File.Exists(Path.Combine(folder, "sub", "New File")));
             LRTreeNode newFile = (LRTreeNode)root.Nodes[1].Nodes[1];
             Assert.Equal("New File", newFile.Text);
+            File.WriteAllText(Path.Combine(folder, "sub", "New File"), "Мэдээ");
 
             tab.tree.RemoveNode(newFile);
             tab.tree.RemoveNode((LRTreeNode)root.Nodes[2]);

@@ -169,7 +169,7 @@ namespace SpellChecker
 				{
 				case 1://file үүсгэнэ
 					fileInfo=new FileInfo(newPath);
-					fileInfo.Create();
+					fileInfo.Create().Close();
 					break;
 				case 2://directory үүсгэнэ
 					dirInfo=new DirectoryInfo(newPath);

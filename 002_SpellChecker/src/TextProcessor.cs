@@ -122,9 +122,9 @@ namespace SpellChecker
 			int count=0;
 			foreach(char ch in word.ToCharArray())
 			{
-				// Counts chars from 1040 to 1280, which includes Cyrillic 'А' (1040). An empty
-				// word gives count 0 == Length, so it counts as Mongolian.
-				if(ch>=1040&&ch<=1280)//Кирилл үсгийн мужид байх ёстой
+				// Counts 'Ё' (1025) and chars from 1040 to 1280, which start at Cyrillic 'А' (1040).
+				// An empty word gives count 0 == Length, so it counts as Mongolian.
+				if((ch>=1040&&ch<=1280)||ch==1025)//Кирилл үсгийн мужид байх ёстой
 					count++;
 			}
 			if(count==word.Length)

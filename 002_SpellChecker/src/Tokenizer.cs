@@ -51,7 +51,7 @@ namespace SpellChecker
 			for(int i=0;i<alStrings.Count;i++)
 			{
 				if(alStrings[i].ToString()==" ")
-					alStrings.RemoveAt(i);
+					alStrings.RemoveAt(i--);
 			}
 
 			string[] words=new string[alStrings.Count];
@@ -82,7 +82,7 @@ namespace SpellChecker
 			for(int i=0;i<alStrings.Count;i++)
 			{
 				if(alStrings[i].ToString()==" ")
-					alStrings.RemoveAt(i);
+					alStrings.RemoveAt(i--);
 			}
 
 			string[] words=new string[alStrings.Count];
@@ -114,7 +114,7 @@ namespace SpellChecker
 			for(int i=0;i<alStrings.Count;i++)
 			{
 				if(alStrings[i].ToString()==" "||alStrings[i].ToString()=="")
-					alStrings.RemoveAt(i);
+					alStrings.RemoveAt(i--);
 			}
 
 			string[] words=new string[alStrings.Count];
@@ -249,6 +249,8 @@ namespace SpellChecker
 						}
 					}
 					loop=c;
+					// Steps back, so the outer loop's c++ lands on the char after the run.
+					c--;
 				}
 				else if(c==length-1)
 				{

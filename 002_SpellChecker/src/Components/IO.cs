@@ -72,20 +72,20 @@ namespace SpellChecker.Components
 			bool retValue=false;
 			try
 			{
-				StreamWriter fileWrite=new StreamWriter(path,true,System.Text.Encoding.Unicode);
-
-				if(wordList!=null)
+				using(StreamWriter fileWrite=new StreamWriter(path,true,System.Text.Encoding.Unicode))
 				{
-					if(wordList.Count>0)
+					if(wordList!=null)
 					{
-						for(int i=0;i<wordList.Count;i++)
+						if(wordList.Count>0)
 						{
-							fileWrite.WriteLine(wordList[i].ToString());
+							for(int i=0;i<wordList.Count;i++)
+							{
+								fileWrite.WriteLine(wordList[i].ToString());
+							}
+							retValue=true;
 						}
-						retValue=true;
 					}
 				}
-				fileWrite.Close();
 			}
 			catch(IOException ex)
 			{
@@ -107,9 +107,8 @@ namespace SpellChecker.Components
 			try
 			{
 				FileInfo fileReader=new FileInfo(Path);
-				StreamReader reader=fileReader.OpenText();
-				text=reader.ReadToEnd().ToString();
-				reader.Close();
+				using(StreamReader reader=fileReader.OpenText())
+					text=reader.ReadToEnd().ToString();
 			}
 			catch(IOException ex)
 			{
@@ -126,13 +125,14 @@ namespace SpellChecker.Components
 			try
 			{
 				// The stream detects a byte order mark and falls back to UTF-8.
-				TextReader fileReader=new StreamReader(Path,System.Text.Encoding.UTF8,true);
-				string temp;
-				while((temp=fileReader.ReadLine())!=null)
+				using(TextReader fileReader=new StreamReader(Path,System.Text.Encoding.UTF8,true))
 				{
-					alLines.Add(temp);
+					string temp;
+					while((temp=fileReader.ReadLine())!=null)
+					{
+						alLines.Add(temp);
+					}
 				}
-				fileReader.Close();
 
 			}
 			catch(IOException ex)
@@ -155,11 +155,11 @@ namespace SpellChecker.Components
 		{
 			try
 			{
-				StreamWriter sw=new StreamWriter(path,true,System.Text.Encoding.Unicode);
-
-				foreach(string line in lines)
-					sw.WriteLine(line);
-				sw.Close();
+				using(StreamWriter sw=new StreamWriter(path,true,System.Text.Encoding.Unicode))
+				{
+					foreach(string line in lines)
+						sw.WriteLine(line);
+				}
 			}
 			catch (IOException ex)
 			{
@@ -172,9 +172,8 @@ namespace SpellChecker.Components
 		{
 			try
 			{
-				StreamWriter sw=new StreamWriter(path,true,System.Text.Encoding.Unicode);
-				sw.WriteLine(line);
-				sw.Close();
+				using(StreamWriter sw=new StreamWriter(path,true,System.Text.Encoding.Unicode))
+					sw.WriteLine(line);
 			}
 			catch (IOException ex)
 			{
@@ -188,9 +187,8 @@ namespace SpellChecker.Components
 			try
 			{
 				// Overwrites the file, unlike the append writers above.
-				TextWriter tw=new StreamWriter(path,false,System.Text.Encoding.Unicode);
-				tw.Write(text);
-				tw.Close();
+				using(TextWriter tw=new StreamWriter(path,false,System.Text.Encoding.Unicode))
+					tw.Write(text);
 			}
 			catch (IOException ex)
 			{

@@ -17,7 +17,7 @@ namespace SpellChecker.Forms
         String outName = String.Empty;
       
         /// <summary>
-        /// Words taken out with the Remove button, for the caller to read once the dialog closes.
+        /// Words taken out in remove mode, for the caller to read once the dialog closes.
         /// </summary>
         public ArrayList toRemove = new ArrayList();
 
@@ -119,6 +119,8 @@ namespace SpellChecker.Forms
                 {
                     if (WordList.SelectedItem != null)
                     {
+                        if (DialogType == 1)
+                            toRemove.Add(words[WordList.SelectedIndex]);
                         words.RemoveAt(WordList.SelectedIndex);
                         PopulateList();
                     }
