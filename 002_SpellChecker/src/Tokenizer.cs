@@ -42,8 +42,7 @@ namespace SpellChecker
 			//текстыг зүсламжыгаар бичнэ
 			ArrayList alStrings=new ArrayList();
 
-			String s=Text;
-			string[] arr = s.Split(sChar);
+			string[] arr = Text.Split(sChar);
 
 			alStrings.AddRange(arr);
 
@@ -73,8 +72,7 @@ namespace SpellChecker
 			//текстыг зүсламжыгаар бичнэ
 			ArrayList alStrings=new ArrayList();
 
-			String s=text;
-			string[] arr = s.Split(sChar);
+			string[] arr = text.Split(sChar);
 
 			alStrings.AddRange(arr);
 
@@ -199,7 +197,7 @@ namespace SpellChecker
 			StringCollection alStrCol=new StringCollection();
 
 			//Давхар нүүр хэсэг зассан
-			Text=func(Text);
+			Text=CollapseWhitespace(Text);
 
 			int length=Text.Length;
 			int c=0;//count
@@ -235,7 +233,7 @@ namespace SpellChecker
 			c=0;
 			for(;c<length;c++)
 			{
-				if(funcSearch(Text.Substring(c,1),wordEndings))
+				if(IsOneOf(Text.Substring(c,1),wordEndings))
 				{
 
 					if(c!=0)
@@ -243,7 +241,7 @@ namespace SpellChecker
 					// Skips a whole run of ending chars, so consecutive newlines give one break.
 					for(;c<length;c++)
 					{
-						if(!(funcSearch(Text.Substring(c,1),wordEndings)))
+						if(!(IsOneOf(Text.Substring(c,1),wordEndings)))
 						{
 							break;
 						}
@@ -266,7 +264,7 @@ namespace SpellChecker
 		/// Each replacement repeats until the string stops changing. Example: "a   \n\n b" becomes
 		/// "a\nb". Spaces are collapsed first, so only single spaces are left next to newlines.
 		/// </summary>
-		public string func (string str)
+		public string CollapseWhitespace (string str)
 		{
 			string newStr = "";
 			while(newStr != str)
@@ -296,15 +294,15 @@ namespace SpellChecker
 			return str;
 		}
 
-		public bool funcSearch (string charA, string[] str)
+		public bool IsOneOf (string charA, string[] list)
 		{
-			// Only charA is lowercased, so the entries of str must already be lowercase to match.
+			// Only charA is lowercased, so the entries of list must already be lowercase to match.
 			string txt=charA.ToLower();
-			int length=str.Length;
+			int length=list.Length;
 			bool isExist=false;
 			for (int i=0; i<length; i++)
 			{
-				if (txt==str[i])
+				if (txt==list[i])
 				{
 					isExist=true;
 					break;

@@ -12,7 +12,7 @@ namespace SpellChecker.Forms
     {
 
         ArrayList words = new ArrayList();
-        IO tProc = new IO();
+        IO io = new IO();
         int DialogType = 0;
         String outName = String.Empty;
       
@@ -91,7 +91,7 @@ namespace SpellChecker.Forms
            // Add mode
             if (DialogType == 0)
             {
-                tProc.WriteWords(words, outName);
+                io.WriteWords(words, outName);
                 this.Close();
             }
 
