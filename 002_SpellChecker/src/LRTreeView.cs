@@ -215,7 +215,7 @@ namespace SpellChecker
 			root.Text=dirInfo.Name;
 			fName=root.Name;
 			// SHGetFileInfo fills shinfo.hIcon with the small shell icon for the path.
-			hImgSmall=LRTreeView.Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), LRTreeView.Win32.SHGFI_ICON | LRTreeView.Win32.SHGFI_SMALLICON);
+			hImgSmall=Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
 			Icon myIcon=Icon.FromHandle(shinfo.hIcon);
 			LRTreeImageList.Images.Add(myIcon);
 			root.ImageIndex=nIndex;nIndex++;
@@ -240,7 +240,7 @@ namespace SpellChecker
 					node.Name=file.FullName;
 					node.Text=file.Name;
 					fName=node.Name;
-					hImgSmall=SpellChecker.LRTreeView.Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), SpellChecker.LRTreeView.Win32.SHGFI_ICON | SpellChecker.LRTreeView.Win32.SHGFI_SMALLICON);
+					hImgSmall=Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
 					Icon myIcon=Icon.FromHandle(shinfo.hIcon);
 					LRTreeImageList.Images.Add(myIcon);
 					node.ImageIndex=nIndex;node.SelectedImageIndex=nIndex;
@@ -254,7 +254,7 @@ namespace SpellChecker
 					node.Name=dirs.FullName;
 					node.Text=dirs.Name;
 					fName=node.Name;
-					hImgSmall=SpellChecker.LRTreeView.Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), SpellChecker.LRTreeView.Win32.SHGFI_ICON | SpellChecker.LRTreeView.Win32.SHGFI_SMALLICON);
+					hImgSmall=Win32.SHGetFileInfo(fName, 0,ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
 					Icon myIcon=Icon.FromHandle(shinfo.hIcon);
 					LRTreeImageList.Images.Add(myIcon);
 					node.ImageIndex=nIndex;node.SelectedImageIndex=nIndex;

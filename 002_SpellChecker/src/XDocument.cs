@@ -48,9 +48,7 @@ namespace SpellChecker
             el = (XmlElement)this.GetElementsByTagName("title")[0];
             text += el.InnerText + "\n\n";
 
-            XmlNodeList pList;
-
-            pList = this.GetElementsByTagName("p");
+            XmlNodeList pList = this.GetElementsByTagName("p");
 
             for (int i = 0; i < pList.Count; i++)
             {
@@ -73,19 +71,19 @@ namespace SpellChecker
 
                         // A token that starts with a bracket, end character or special character
                         // is followed by a space.
-                        if (tProc.isBracket(token.ToCharArray()[0]))
+                        if (tProc.isBracket(token[0]))
                         { 
                             text += token + " "; 
                             endF = 1; 
                         }
 
-                        if (tProc.isEndChar(token.ToCharArray()[0]))
+                        if (tProc.isEndChar(token[0]))
                         {
                             text += token + " ";
                             endF = 1;
                         }
 
-                        if (tProc.isSpecial(token.ToCharArray()[0]))
+                        if (tProc.isSpecial(token[0]))
                         {
                             text += token + " ";
                             endF = 1;
@@ -101,7 +99,7 @@ namespace SpellChecker
                             {
                                 if (tokens[k + 1].InnerText != "")
                                 {
-                                    if (!tProc.isEndChar(tokens[k + 1].InnerText.ToCharArray()[0]) && !tProc.isSpecial(tokens[k + 1].InnerText.ToCharArray()[0]))
+                                    if (!tProc.isEndChar(tokens[k + 1].InnerText[0]) && !tProc.isSpecial(tokens[k + 1].InnerText[0]))
                                         text += " ";
                                 }
                             }
@@ -187,22 +185,14 @@ namespace SpellChecker
         // Check sentence start position
         private bool IsStartWord(String word)
         {
-            bool status = false;
-
-            status = tProc.IsSentenceStart(word);
-
-            return status;
+            return tProc.IsSentenceStart(word);
         }
 
         
         // Check if in the English abbrevation dictionary list
         private bool IsAbbrWord(String word)
         {
-            Boolean status = false;
-
-            status = tProc.isAbbrevation(word);
-
-            return status;
+            return tProc.isAbbrevation(word);
         }
 
 
@@ -211,9 +201,7 @@ namespace SpellChecker
         {
             // Only the first character is raised to upper case, and the rest keeps its case. Empty
             // input comes back empty.
-            String result = String.Empty;
-
-            result = word;
+            String result = word;
 
             if (result.Length > 0)
             {
@@ -230,13 +218,7 @@ namespace SpellChecker
         // Process abbrevation word upper case
         private String ToAbbrevation(String word)
         {
-            String result = String.Empty;
-
-            result = word;
-
-            result = word.ToUpper();
-
-            return result;
+            return word.ToUpper();
         }
 
         #endregion

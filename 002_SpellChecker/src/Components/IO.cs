@@ -108,7 +108,7 @@ namespace SpellChecker.Components
 			{
 				FileInfo fileReader=new FileInfo(Path);
 				using(StreamReader reader=fileReader.OpenText())
-					text=reader.ReadToEnd().ToString();
+					text=reader.ReadToEnd();
 			}
 			catch(IOException ex)
 			{
