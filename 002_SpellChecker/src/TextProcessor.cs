@@ -3,7 +3,7 @@ using System;
 namespace SpellChecker
 {
 	/// <summary>
-	/// Summary description for TextProccesor.
+	/// Summary description for TextProcessor.
 	/// </summary>
 	public class TextProcessor
 	{
@@ -71,24 +71,24 @@ namespace SpellChecker
 
 		public bool isSplitChar(char a)
 		{
-			bool isInvalid=false;//Эхлээд б буруу гэж үзнэ
+			bool isSplit=false;//Эхлээд б буруу гэж үзнэ
 			foreach(char c in splitChars)
 			{
 				if(a==c)
 					return true;//Ямар нэгэн зүйлтэй таарвал буруу гэсэн хэрэг
 			}
-			return isInvalid;
+			return isSplit;
 		}
 
 		public bool isEndChar(char a)
 		{
-			bool isInvalid=false;//Эхлээд б буруу гэж үзнэ
+			bool isEnd=false;//Эхлээд б буруу гэж үзнэ
 			foreach(char c in endChars)
 			{
 				if(a==c)
 					return true;//Ямар нэгэн зүйлтэй таарвал буруу гэсэн хэрэг
 			}
-			return isInvalid;
+			return isEnd;
 		}
 
 		public bool isBracket(char a)
@@ -120,7 +120,7 @@ namespace SpellChecker
 		{
 			bool isMong=false;
 			int count=0;
-			foreach(char ch in word.ToCharArray())
+			foreach(char ch in word)
 			{
 				// Counts 'Ё' (1025) and chars from 1040 to 1280, which start at Cyrillic 'А' (1040).
 				// An empty word gives count 0 == Length, so it counts as Mongolian.
@@ -140,7 +140,7 @@ namespace SpellChecker
 		{
 			bool isabr=false;
 			int count=0;
-			foreach(char ch in word.ToCharArray())
+			foreach(char ch in word)
 			{
 				if(Char.IsUpper(ch))//Том бичигдсэн байвал богино бичлэг болгоно
 					count++;
@@ -159,7 +159,7 @@ namespace SpellChecker
 		{
 			bool isDig=false;
 			int count=0;
-			foreach(char ch in word.ToCharArray())
+			foreach(char ch in word)
 			{
 				if(Char.IsDigit(ch))
 					count++;
