@@ -215,7 +215,7 @@ namespace SpellChecker.Components
 				//data сангаас өгөгдлөө өөрийнхөө дата рүү нэмнэ.
 				xDoc.Load(file.FullName);
 
-				XmlElement wordInfo=xDoc.DocumentElement;
+				XmlElement root=xDoc.DocumentElement;
 
 				XmlNodeList nodes=xDoc.GetElementsByTagName("word");
 
@@ -253,14 +253,14 @@ namespace SpellChecker.Components
 					XMLWriter xWriter=new XMLWriter();
 					xWriter.xDoc.LoadXml(xDoc.OuterXml);						
 
-					XmlElement wordInfor=xWriter.CreateElement("word",inCorrectWord);
-					xWriter.CreateAttribute("correctForm",CorrectWord,wordInfor);
-					xWriter.CreateAttribute("count","1",wordInfor);
-					xWriter.CreateAttribute("correctedBy",correctedBy,wordInfor);
+					XmlElement wordInfo=xWriter.CreateElement("word",inCorrectWord);
+					xWriter.CreateAttribute("correctForm",CorrectWord,wordInfo);
+					xWriter.CreateAttribute("count","1",wordInfo);
+					xWriter.CreateAttribute("correctedBy",correctedBy,wordInfo);
 
 					// The new element is appended to the root's InnerXml, so it ends up as the
 					// last child of the document element.
-					wordInfo.InnerXml+=wordInfor.OuterXml;
+					root.InnerXml+=wordInfo.OuterXml;
 
 					xDoc.Save(file.FullName);
 					
